@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace IxmeNo.Event
+{
+    public class ChangeOfDirectionEvent : EventBase
+    {
+        public ChangeOfDirectionEvent()
+        {
+        }
+    }
+}

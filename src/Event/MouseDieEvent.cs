@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace IxmeNo.Event
+{
+    public class MouseDieEvent : EventBase
+    {
+        public MouseDieEvent()
+        {
+        }
+    }
+}

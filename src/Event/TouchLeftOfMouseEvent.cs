@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace IxmeNo.Event
+{
+    public class TouchLeftOfMouseEvent : EventBase
+    {
+    }
+}
