@@ -1,6 +1,5 @@
 using UnityEngine;
 using IxmeNo.Game;
-using UnityEngine.Internal;
 using System.Collections.Generic;
 using IxmeNo.Event.Args;
 

@@ -1,0 +1,9 @@
+namespace IxmeNo.Enum
+{
+    public enum EClipState
+    {
+        NotStarted,
+        Playing,
+        Finished
+    }
+}

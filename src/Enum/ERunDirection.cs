@@ -1,0 +1,8 @@
+namespace IxmeNo.Enum
+{
+    public enum ERunDirection
+    {
+        Left,
+        Right
+    }
+}

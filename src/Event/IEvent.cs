@@ -1,0 +1,6 @@
+namespace IxmeNo.Event
+{
+    public interface IEvent
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace IxmeNo.Managers
+{
+    public interface IManager
+    {
+        void Update();
+        void OnGui();
+    }
+}
