@@ -37,7 +37,7 @@ namespace IxmeNo.Animation
         {
             get
             {
-                return true;
+                return m_GameObject.animation.IsPlaying(m_ClipName);
             }
         }
 
@@ -86,10 +86,12 @@ namespace IxmeNo.Animation
         public void Play()
         {
             m_GameObject.transform.localEulerAngles = m_Rotation;            
+            m_GameObject.animation.Play(m_ClipName);
         }
 
         public void Stop()
         {
+            m_GameObject.animation.Stop(m_ClipName);
         }
 
         public virtual void Update()

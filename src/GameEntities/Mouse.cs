@@ -41,6 +41,7 @@ namespace IxmeNo.GameEntities
                 args.TouchPosition = m_Services.m_inputManager.TouchPosition;
                 float targetX = LineIntersection.GetEntityTargetLocationXAxis(Model, m_Services.m_inputManager.TouchPosition);
                 float currentX = Model.transform.position.x;
+                args.TargetLocation = new Vector3(targetX, Model.transform.position.y, Model.transform.position.z);
 				
                 if (targetX < currentX)
                 {
