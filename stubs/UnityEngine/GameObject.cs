@@ -68,7 +68,7 @@ namespace UnityEngine
         // Calls the named method, private ones too, on each of the object's MonoBehaviours.
         public void SendMessage(string methodName)
         {
-            foreach (Component component in components.ToArray())
+            foreach (Component component in components)
             {
                 MethodInfo method = component.GetType().GetMethod(methodName,
                     BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
