@@ -7,16 +7,14 @@ namespace UnityEngine
     public class Animation : Component
     {
         private readonly Dictionary<string, float> _lengths = new Dictionary<string, float>();
-        private readonly HashSet<string> _looping = new HashSet<string>();
         private string _playing;
         private float _startTime;
 
         // The scene's part: gives the model a clip.
         public void AddClip(string name, float length, bool loop)
         {
-            _lengths[name] = length;
-            if (loop)
-                _looping.Add(name);
+            // a looping clip plays until it is stopped
+            _lengths[name] = loop ? float.PositiveInfinity : length;
         }
 
         public void Play(string name)
@@ -35,7 +33,7 @@ namespace UnityEngine
 
         public bool IsPlaying(string name)
         {
-            return name == _playing && (_looping.Contains(name) || Time.time < _startTime + _lengths[name]);
+            return name == _playing && Time.time < _startTime + _lengths[name];
         }
     }
 }
