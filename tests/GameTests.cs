@@ -113,6 +113,22 @@ namespace IxmeNo.Tests
         }
 
         [Fact]
+        public void AHitOrDeathEndsItsEmptySequenceAndATouchStillRuns()
+        {
+            IxmeNo.Game.Game game = new IxmeNo.Game.Game();
+            game.Start();
+            game.m_services.m_eventManager.e_ProjectileHitEntity.Fire(new IxmeNo.Event.Args.EventArgs());
+            game.Update();
+            game.m_services.m_eventManager.e_MouseDie.Fire(new IxmeNo.Event.Args.EventArgs());
+            game.Update();
+            Input.SetFrame(true, false, new Vector3(100, 300, 0));
+            game.Update();
+            game.Update();
+
+            Assert.Equal("TurnClock90", Scene.PlayingClip(_mouse));
+        }
+
+        [Fact]
         public void InDebugModeTheFramesPerSecondAreDrawn()
         {
             GameObject runtime = Scene.Lay(true);

@@ -76,6 +76,11 @@ namespace IxmeNo.Animation
         protected void PlayClips()
         {
             _currentClip = _clipList[_currentClipIndex];
+            if (_currentClip == null)
+            {
+                OnSequenceComplete();
+                return;
+            }
             _currentClip.SetClipState();
 
             EClipState currentState = _currentClip.m_ClipState;
