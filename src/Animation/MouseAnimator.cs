@@ -38,14 +38,14 @@ namespace IxmeNo.Animation
         {
             s_RunLeftToLocation = new MouseRunSequence(this);
 
-            AnimationClip turnToFaceRunAntiClockWise = new MouseTurnClock(mouse, IxmeNo.Const.Constants.FaceForwardAngle);
+            AnimationClip turnToRunClockWise = new MouseTurnClock(mouse, IxmeNo.Const.Constants.FaceForwardAngle);
             AnimationClip toStartRun = new MouseStartRunLeft(mouse);
             AnimationClip run = new MouseRunLeft(mouse);
             AnimationClip endRun = new MouseEndRunLeft(mouse);
             AnimationClip turnAntiClockWise = new MouseTurnAntiClock(mouse, IxmeNo.Const.Constants.RotateClockWise90);
             AnimationClip standing = new MouseStanding(mouse);
 
-            s_RunLeftToLocation.AddClip(turnToFaceRunAntiClockWise, 0);
+            s_RunLeftToLocation.AddClip(turnToRunClockWise, 0);
             s_RunLeftToLocation.AddClip(toStartRun, 1);
             s_RunLeftToLocation.AddClip(run, 2);
             s_RunLeftToLocation.AddClip(endRun, 3);
@@ -57,14 +57,14 @@ namespace IxmeNo.Animation
         {
             s_RunRightToLocation = new MouseRunSequence(this);
 
-            AnimationClip turnToRunClockwise = new MouseTurnAntiClock(mouse, IxmeNo.Const.Constants.FaceForwardAngle);
+            AnimationClip turnToRunAntiClockWise = new MouseTurnAntiClock(mouse, IxmeNo.Const.Constants.FaceForwardAngle);
             AnimationClip toStartRun = new MouseStartRunRight(mouse);
             AnimationClip run = new MouseRunRight(mouse);
             AnimationClip endRun = new MouseEndRunRight(mouse);
             AnimationClip turningClockwise = new MouseTurnClock(mouse, IxmeNo.Const.Constants.RotateAntiClockWise90);
             AnimationClip standing = new MouseStanding(mouse);
 
-            s_RunRightToLocation.AddClip(turnToRunClockwise, 0);
+            s_RunRightToLocation.AddClip(turnToRunAntiClockWise, 0);
             s_RunRightToLocation.AddClip(toStartRun, 1);
             s_RunRightToLocation.AddClip(run, 2);
             s_RunRightToLocation.AddClip(endRun, 3);
