@@ -22,8 +22,8 @@ namespace IxmeNo.Animation.ConcreteSequences
             // the clips run only need to be updated
             if (_isSequencePlaying)
             {
-                List<int> includeIndcies = new List<int>() { 0, 1, 3, 4, 5 };
-                if (includeIndcies.Contains(_currentClipIndex))
+                List<int> includeIndices = new List<int>() { 0, 1, 3, 4, 5 };
+                if (includeIndices.Contains(_currentClipIndex))
                 {
                     base.Execute(e);
                 }
