@@ -6,11 +6,11 @@ namespace IxmeNo.Animation
 {
     public class AnimatorBase
     {
-        public IxmeNo.Game.Services m_services;
+        public Services m_services;
         public ClipSequence m_ActiveSequence;
         protected GameEntity m_gameEntity;
 
-        public AnimatorBase(IxmeNo.Game.Services services, GameEntity gameEntity)
+        public AnimatorBase(Services services, GameEntity gameEntity)
         {
             m_services = services;
             m_gameEntity = gameEntity;

@@ -19,7 +19,7 @@ namespace IxmeNo.Animation
         ClipSequence s_MouseHit;
         ClipSequence s_MouseDie;
 
-        public MouseAnimator(IxmeNo.Game.Services services, GameEntity mouse)
+        public MouseAnimator(Services services, GameEntity mouse)
             : base(services, mouse)
         {
             SetUpSequences(mouse.Model);
@@ -38,11 +38,11 @@ namespace IxmeNo.Animation
         {
             s_RunLeftToLocation = new MouseRunSequence(this);
 
-            AnimationClip turnToRunClockWise = new MouseTurnClock(mouse, IxmeNo.Const.Constants.FaceForwardAngle);
+            AnimationClip turnToRunClockWise = new MouseTurnClock(mouse, Constants.FaceForwardAngle);
             AnimationClip toStartRun = new MouseStartRunLeft(mouse);
             AnimationClip run = new MouseRunLeft(mouse);
             AnimationClip endRun = new MouseEndRunLeft(mouse);
-            AnimationClip turnAntiClockWise = new MouseTurnAntiClock(mouse, IxmeNo.Const.Constants.RotateClockWise90);
+            AnimationClip turnAntiClockWise = new MouseTurnAntiClock(mouse, Constants.RotateClockWise90);
             AnimationClip standing = new MouseStanding(mouse);
 
             s_RunLeftToLocation.AddClip(turnToRunClockWise, 0);
@@ -57,11 +57,11 @@ namespace IxmeNo.Animation
         {
             s_RunRightToLocation = new MouseRunSequence(this);
 
-            AnimationClip turnToRunAntiClockWise = new MouseTurnAntiClock(mouse, IxmeNo.Const.Constants.FaceForwardAngle);
+            AnimationClip turnToRunAntiClockWise = new MouseTurnAntiClock(mouse, Constants.FaceForwardAngle);
             AnimationClip toStartRun = new MouseStartRunRight(mouse);
             AnimationClip run = new MouseRunRight(mouse);
             AnimationClip endRun = new MouseEndRunRight(mouse);
-            AnimationClip turningClockwise = new MouseTurnClock(mouse, IxmeNo.Const.Constants.RotateAntiClockWise90);
+            AnimationClip turningClockwise = new MouseTurnClock(mouse, Constants.RotateAntiClockWise90);
             AnimationClip standing = new MouseStanding(mouse);
 
             s_RunRightToLocation.AddClip(turnToRunAntiClockWise, 0);

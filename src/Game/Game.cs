@@ -27,7 +27,7 @@ namespace IxmeNo.Game
 
         public void Start()
         {
-            m_services = new IxmeNo.Game.Services(IsDebug);
+            m_services = new Services(IsDebug);
             m_Mouse = new Mouse(m_services);
             m_Mouse.Start();       
         }

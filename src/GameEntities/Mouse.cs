@@ -15,7 +15,7 @@ namespace IxmeNo.GameEntities
         
         public int Count;
 
-        public Mouse(IxmeNo.Game.Services services): 
+        public Mouse(Services services): 
         base(services)
 		{
             Model = GameObject.Find("MouseMain");            
