@@ -29,11 +29,11 @@ namespace IxmeNo.GameEntities
 
         public override void Update()
         {            
-            IsScreenTouched();
+            HandleScreenTouch();
             _animator.Update();            
         }
         
-		private void IsScreenTouched()
+		private void HandleScreenTouch()
         {
 			if (m_Services.m_inputManager.IsScreenTouched)
             {        
